@@ -24,8 +24,8 @@ namespace Astro
         /// </summary>
         public JulianDate()
         {
-            // DateTime.Now is local time, so this instance holds the local clock reading, not UTC.
-            setDateTime(DateTime.Now);
+            // A Julian date counts Universal Time, so the UTC clock is read.
+            setDateTime(DateTime.UtcNow);
         }
         /// <summary>
         /// Constructor with the Julian Date as parameter

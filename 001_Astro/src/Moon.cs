@@ -30,13 +30,12 @@ namespace Astro
         /// <returns>List<DateTime> with DateTimes in the requested range.</returns>
         public static List<DateTime> GetNextUTCsWithMoonFase(DateTime startUTC, DateTime endUTC, MoonFase moonFase)
         {
-            // Phases after endUTC can be included, since each step searches forward from its date.
             List<DateTime> rval = new List<DateTime>();
-            // A 28-day step is shorter than the 29.53-day lunation, so two steps can return the
-            // same phase twice; an empty range returns an empty list.
-            for (DateTime dt = startUTC; dt < endUTC; dt = dt.AddDays(28))
+            // Each search starts half a lunation after the phase found before, so it finds the
+            // next one; an empty range returns an empty list.
+            for (DateTime dt = GetNextUTCWithMoonFase(startUTC, moonFase); dt < endUTC; dt = GetNextUTCWithMoonFase(dt.AddDays(15), moonFase))
             {
-                rval.Add(GetNextUTCWithMoonFase(dt, moonFase));
+                rval.Add(dt);
             }
             return rval;
         }
@@ -52,9 +51,9 @@ namespace Astro
             // Approximate lunation count since 1900 at 12.3685 lunations per year; e.g. mid-2000
             // gives about 100.5 * 12.3685 = 1243.0.
             double nouvcount = (afterUTC.Year + afterUTC.DayOfYear / 365.25 - 1900.0) * 12.3685;
-            // Rounding up picks a whole lunation number; the phase offsets below are added as
-            // fractions of it.
-            nouvcount = Math.Round(nouvcount + 0.5);
+            // Rounding up picks a whole lunation number, less the phase's quarter offset that is
+            // added below as a fraction of it, so the phase found is the first after afterUTC.
+            nouvcount = Math.Round(nouvcount + 0.5 - (int)moonFase / 4.0);
             switch (moonFase)
             {
                 case MoonFase.NewMoon: // New moon

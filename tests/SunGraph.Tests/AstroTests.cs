@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using Astro;
 using Xunit;
 
@@ -28,6 +30,12 @@ namespace SunGraph.Tests
             Assert.Equal(1.0, jd.T, 1e-9);
             Assert.Equal(noon, jd.GetDateTime());
             Assert.Equal(6.6645, new JulianDate(2000, 1, 1).Theta, 0.001);
+        }
+
+        [Fact]
+        public void DefaultJulianDateIsNowInUtc()
+        {
+            Assert.InRange(new JulianDate().jd - new JulianDate(DateTime.UtcNow).jd, -5 / 86400.0, 5 / 86400.0);
         }
 
         [Fact]
@@ -72,6 +80,18 @@ namespace SunGraph.Tests
             DateTime newYear = new DateTime(2026, 1, 1);
             AssertNear(new DateTime(2026, 1, 18, 19, 52, 0), Moon.GetNextUTCWithMoonFase(newYear, Moon.MoonFase.NewMoon), 0.5);
             AssertNear(new DateTime(2026, 1, 26, 4, 47, 0), Moon.GetNextUTCWithMoonFase(newYear, Moon.MoonFase.FirstQuater), 0.5);
+            AssertNear(new DateTime(2026, 1, 10, 15, 48, 0), Moon.GetNextUTCWithMoonFase(newYear, Moon.MoonFase.LastQuater), 12);
+            AssertNear(new DateTime(2026, 6, 29, 23, 57, 0), Moon.GetNextUTCWithMoonFase(new DateTime(2026, 6, 17), Moon.MoonFase.FullMoon), 12);
+        }
+
+        [Fact]
+        public void FullMoonsInARangeComeOnceEachInOrder()
+        {
+            DateTime end = new DateTime(2027, 7, 6);
+            List<DateTime> fullMoons = Moon.GetNextUTCsWithMoonFase(new DateTime(2026, 6, 17), end, Moon.MoonFase.FullMoon);
+            Assert.Equal(13, fullMoons.Count);
+            Assert.Equal(fullMoons.OrderBy(d => d).Distinct(), fullMoons);
+            Assert.True(fullMoons.Last() < end);
         }
 
         [Fact]
