@@ -11,7 +11,7 @@ namespace SunGraph
         private string textFormat;
 
         /// <summary>
-        /// Format string for the shown value; null shows it as NumericUpDown does.
+        /// Format string for the shown value, as decimal.ToString takes it.
         /// </summary>
         public string TextFormat
         {
