@@ -169,7 +169,6 @@ namespace SunGraph.Tests
                 Assert.Equal("Asia/Tokyo", ((TimeZoneInfo)Get<ComboBox>(form, "comboBoxTimeZone").SelectedItem).Id);
                 Assert.Equal(day, Pixel(form, 186, 12.5).ToArgb());
             }
-            Properties.Settings.Default.Reset();
         }
 
         [Fact]
@@ -194,7 +193,6 @@ namespace SunGraph.Tests
                     .Invoke(Get<PictureBox>(form, "pictureBox1"), new object[] { EventArgs.Empty });
                 Assert.Equal(Color.Magenta.ToArgb(), Pixel(form, 186, 12.5).ToArgb());
             }
-            Properties.Settings.Default.Reset();
         }
     }
 }
