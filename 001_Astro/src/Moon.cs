@@ -78,7 +78,7 @@ namespace Astro
             // days.
             JulianDate JD = new JulianDate(2415020.75933 + 
                     29.53058868 * nouvcount + 0.0001178 * nouv_k2 - 0.000000155 * nouv_k3 +
-                    0.00033 * Math.Sin(Util.Deg2Rad(132.87 * nouv_k - 0.009173 * nouv_k2))
+                    0.00033 * Math.Sin(Util.Deg2Rad(166.56 + 132.87 * nouv_k - 0.009173 * nouv_k2))
                 );
             // Mean anomalies and argument of latitude in degrees, converted to radians below.
             double SunAnomaly = 359.2242 + 29.10535608 * nouvcount - 0.0000333 * nouv_k2 + 0.00001236 * nouv_k3;
@@ -108,7 +108,7 @@ namespace Astro
                         0.0004 * Math.Sin(2 * MoonArgLat - SunAnomaly) -
                         0.0006 * Math.Sin(2 * MoonArgLat + MoonAnomaly) +
                         0.0010 * Math.Sin(2 * MoonArgLat - MoonAnomaly) +
-                        0.005 * Math.Sin(SunAnomaly + 2 * MoonAnomaly);
+                        0.0005 * Math.Sin(SunAnomaly + 2 * MoonAnomaly);
                     break;
                 case MoonFase.FirstQuater:
                 case MoonFase.LastQuater:
@@ -122,7 +122,7 @@ namespace Astro
                         0.0003 * Math.Sin(2 * MoonArgLat + SunAnomaly) -
                         0.0004 * Math.Sin(2 * MoonArgLat - SunAnomaly) -
                         0.0006 * Math.Sin(2 * MoonArgLat + MoonAnomaly) + 0.0021 * Math.Sin(2 * MoonArgLat - MoonAnomaly) +
-                        0.0030 * Math.Sin(SunAnomaly + 2 * MoonAnomaly) +
+                        0.0003 * Math.Sin(SunAnomaly + 2 * MoonAnomaly) +
                         0.0004 * Math.Sin(SunAnomaly - 2 * MoonAnomaly) -
                         0.0003 * Math.Sin(2 * SunAnomaly + MoonAnomaly);
                     break;

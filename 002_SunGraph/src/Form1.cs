@@ -52,11 +52,11 @@ namespace SunGraph
             numericUpDownLon.Value = (decimal)Properties.Settings.Default.Longitude;
             checkBoxStartJuly.Checked = Properties.Settings.Default.StartWithJuly;
             checkBoxTimesInUTC.Checked = Properties.Settings.Default.TimesInUTC;
-            if (-1 != Properties.Settings.Default.TimeZone)
+            if (-1 != Properties.Settings.Default.TimeZone && Properties.Settings.Default.TimeZone < comboBoxTimeZone.Items.Count)
             {
                 // The zone is stored as its position in the system list, so it restores the same
-                // zone only while that list keeps its order. A stored value of -1 means nothing
-                // has been saved yet.
+                // zone only while that list keeps its order; a position past its end keeps the
+                // local zone. A stored value of -1 means nothing has been saved yet.
                 comboBoxTimeZone.SelectedIndex = Properties.Settings.Default.TimeZone;
             }
             if (-1 != Properties.Settings.Default.Year)
@@ -291,12 +291,14 @@ namespace SunGraph
                                         foreach (DateTime dt in Moon.GetNextUTCsWithMoonFase(date(-14), date(370), Moon.MoonFase.FullMoon))
                                         {
                                             float x = calculateX(dt, left, right);
-                                            double ystart = Util.UTC2Local(dt.Year, dt.Month, dt.Day, dt.TimeOfDay.TotalHours);
-                                            // A marker is drawn at the local hour and again 24 h
-                                            // later, because the axis only covers 12 to 36. A full
-                                            // moon at 03:30 sits at 3.5, above the top; its copy
-                                            // at 27.5 is the one that shows.
-                                            double yend = Util.UTC2Local(dt.Year, dt.Month, dt.Day, dt.TimeOfDay.TotalHours) + 24.0;
+                                            double ystart = checkBoxTimesInUTC.Checked ? dt.TimeOfDay.TotalHours :
+                                                Util.UTC2Local(dt.Year, dt.Month, dt.Day, dt.TimeOfDay.TotalHours, comboBoxTimeZone.SelectedItem as TimeZoneInfo);
+                                            // A marker is drawn at the hour in UTC or the chosen
+                                            // zone, as the bands are, and again 24 h later, because
+                                            // the axis only covers 12 to 36. A full moon at 03:30
+                                            // sits at 3.5, above the top; its copy at 27.5 is the
+                                            // one that shows.
+                                            double yend = ystart + 24.0;
 
                                             float y1 = calculateY(top, bottom, ystart);
                                             float y2 = calculateY(top, bottom, yend);
@@ -564,13 +566,15 @@ namespace SunGraph
         #region GUI Events
         private void buttonSaveAsPng_Click(object sender, System.EventArgs e)
         {
-            SaveFileDialog sfd = new SaveFileDialog();
-            sfd.DefaultExt = ".png";
-            sfd.AddExtension = true;
-            if (sfd.ShowDialog() != DialogResult.OK)
-                return;
-            // The bitmap is saved as it is, at the size of the picture box when it was last drawn.
-            pictureBox1.Image.Save(sfd.FileName, System.Drawing.Imaging.ImageFormat.Png);
+            using (SaveFileDialog sfd = new SaveFileDialog())
+            {
+                sfd.DefaultExt = ".png";
+                sfd.AddExtension = true;
+                if (sfd.ShowDialog() != DialogResult.OK)
+                    return;
+                // The bitmap is saved as it is, at the size of the picture box when it was last drawn.
+                pictureBox1.Image.Save(sfd.FileName, System.Drawing.Imaging.ImageFormat.Png);
+            }
         }
 
         /// <summary>
@@ -605,10 +609,11 @@ namespace SunGraph
 
         private void pictureBox1_Click(object sender, EventArgs e)
         {
-            // The Colors dialog is modal. After it closes, the year list and the chart are rebuilt
-            // from the stored settings.
+            // The Colors dialog is modal. The year shown is stored first, so after it closes the
+            // year list and the chart are rebuilt with it, or with a year changed in the dialog.
             using (Colors cl = new Colors())
             {
+                Properties.Settings.Default.Year = Convert.ToInt32(comboBoxYear.SelectedItem);
                 cl.ShowDialog();
                 RepopulateYearCombo();
                 PaintGraph();

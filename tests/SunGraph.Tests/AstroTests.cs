@@ -78,8 +78,8 @@ namespace SunGraph.Tests
         public void NextMoonPhases()
         {
             DateTime newYear = new DateTime(2026, 1, 1);
-            AssertNear(new DateTime(2026, 1, 18, 19, 52, 0), Moon.GetNextUTCWithMoonFase(newYear, Moon.MoonFase.NewMoon), 0.5);
-            AssertNear(new DateTime(2026, 1, 26, 4, 47, 0), Moon.GetNextUTCWithMoonFase(newYear, Moon.MoonFase.FirstQuater), 0.5);
+            AssertNear(new DateTime(2026, 1, 18, 19, 52, 0), Moon.GetNextUTCWithMoonFase(newYear, Moon.MoonFase.NewMoon), 3 / 60.0);
+            AssertNear(new DateTime(2026, 3, 25, 19, 18, 0), Moon.GetNextUTCWithMoonFase(new DateTime(2026, 3, 20), Moon.MoonFase.FirstQuater), 3 / 60.0);
             AssertNear(new DateTime(2026, 1, 10, 15, 48, 0), Moon.GetNextUTCWithMoonFase(newYear, Moon.MoonFase.LastQuater), 12);
             AssertNear(new DateTime(2026, 6, 29, 23, 57, 0), Moon.GetNextUTCWithMoonFase(new DateTime(2026, 6, 17), Moon.MoonFase.FullMoon), 12);
         }

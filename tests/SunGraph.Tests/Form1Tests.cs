@@ -99,10 +99,14 @@ namespace SunGraph.Tests
         {
             using (Form1 form = Open())
             {
+                // The full moon of 24 December 2026 (day 176) at 01:29 UTC, 10:29 in Tokyo.
+                int moonFace = Properties.Settings.Default.MoonFaceColor.ToArgb();
                 Choose(form, 2026, "Asia/Tokyo");
                 string tokyo = Chart(form);
+                Assert.Equal(moonFace, Pixel(form, 176, 34.5).ToArgb());
                 Get<CheckBox>(form, "checkBoxTimesInUTC").Checked = true;
                 string utc = Chart(form);
+                Assert.Equal(moonFace, Pixel(form, 176, 25.5).ToArgb());
                 Assert.NotEqual(tokyo, utc);
                 Choose(form, 2026, "America/New_York");
                 Assert.Equal(utc, Chart(form));
