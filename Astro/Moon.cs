@@ -61,7 +61,7 @@ namespace Astro
                 case MoonFase.FirstQuater: // First Quarter
                     nouvcount += 0.25;
                     break;
-                case MoonFase.FullMoon: // Feul moon
+                case MoonFase.FullMoon: // Full moon
                     nouvcount += 0.5;
                     break;
                 case MoonFase.LastQuater: // Last Quarter

@@ -92,16 +92,16 @@ namespace Astro
             JulianDate jd = new JulianDate(year, month, day);
             // Greenwitch Mean Sidereal Theta
             double Theta = jd.Theta / 12.0 * Math.PI;
-            RaDec dtt = this.GetRaDec(jd.T);
+            RaDec raDec = this.GetRaDec(jd.T);
             // UTC hour of transit in [0, 24): the angle difference taken as a fraction of a full
             // turn, times 24.
-            transit = (Util.FMod(((dtt.ra - lon - Theta) / Math.PI) / 2.0, 1.0) * 24.0);
+            transit = (Util.FMod(((raDec.ra - lon - Theta) / Math.PI) / 2.0, 1.0) * 24.0);
             // -0.8333 degrees allows for refraction and the sun's radius; -6, -12 and -18 are the
             // civil, nautical and astronomical twilight depressions.
-            this.CalcRiseSetEvents("rise/set:", Util.Deg2Rad(-0.8333),transit, lat, lon, dtt, out rise, out set);
-            this.CalcRiseSetEvents("civil start/end:", Util.Deg2Rad(-6.0), transit, lat, lon, dtt, out civilStart, out civilEnd);
-            this.CalcRiseSetEvents("nautical start/end", Util.Deg2Rad(-12.0), transit, lat, lon, dtt, out nauticalStart, out nauticalEnd);
-            this.CalcRiseSetEvents("astronomical start/end:", Util.Deg2Rad(-18.0), transit, lat, lon, dtt, out astronomicalStart, out astronomicalEnd);
+            this.CalcRiseSetEvents("rise/set:", Util.Deg2Rad(-0.8333),transit, lat, lon, raDec, out rise, out set);
+            this.CalcRiseSetEvents("civil start/end:", Util.Deg2Rad(-6.0), transit, lat, lon, raDec, out civilStart, out civilEnd);
+            this.CalcRiseSetEvents("nautical start/end", Util.Deg2Rad(-12.0), transit, lat, lon, raDec, out nauticalStart, out nauticalEnd);
+            this.CalcRiseSetEvents("astronomical start/end:", Util.Deg2Rad(-18.0), transit, lat, lon, raDec, out astronomicalStart, out astronomicalEnd);
             // When conversion is requested, timeZoneInfo must be non-null or UTC2Local throws.
             if (!timeInUTC)
             {

@@ -90,7 +90,7 @@ private System.Windows.Forms.Label label2;
 			this.buttonUpdate.TabIndex = 4;
 			this.buttonUpdate.Text = "Update";
 			this.buttonUpdate.UseVisualStyleBackColor = true;
-			this.buttonUpdate.Click += new System.EventHandler(this.button1_Click);
+			this.buttonUpdate.Click += new System.EventHandler(this.buttonUpdate_Click);
 			// 
 			// pictureBox1
 			// 
@@ -135,7 +135,7 @@ private System.Windows.Forms.Label label2;
 			this.comboBoxTimeZone.Name = "comboBoxTimeZone";
 			this.comboBoxTimeZone.Size = new System.Drawing.Size(203, 21);
 			this.comboBoxTimeZone.TabIndex = 3;
-			this.comboBoxTimeZone.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+			this.comboBoxTimeZone.SelectedIndexChanged += new System.EventHandler(this.comboBoxTimeZone_SelectedIndexChanged);
 			// 
 			// label2
 			// 

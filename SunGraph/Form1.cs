@@ -109,7 +109,7 @@ namespace SunGraph
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void button1_Click(object sender, System.EventArgs e)
+        private void buttonUpdate_Click(object sender, System.EventArgs e)
         {
             PaintGraph();
         }
@@ -212,7 +212,7 @@ namespace SunGraph
                                         g.DrawPath(penDay, astronomicalPath);
                                         g.FillPath(brAstronomical, astronomicalPath);
                                     }
-                                    // Component-transit graph (red)
+                                    // Solar midnight graph (red)
                                     using (Pen penTransit = new Pen(Color.Red, 1.5f))
                                     {
                                         // The solar-midnight curve is drawn after the bands so it
@@ -440,7 +440,7 @@ namespace SunGraph
             DateTime Date2 = Date1.Add(new TimeSpan(1, 0, 0, 0));
 
             // Create sun obj to use time functions
-            Sun Sun = new Sun();
+            Sun sun = new Sun();
 
             // limits on the left and right of the timestamps for the date
             float x0 = calculateX(Date0, left, right);
@@ -449,14 +449,14 @@ namespace SunGraph
             TimeZoneInfo timeZoneInfo = comboBoxTimeZone.SelectedItem as TimeZoneInfo;
 
             // get times for events on three consequtive dates
-            Sun.GetSunTimes(Date0.Year, Date0.Month, Date0.Day, lat, lon, checkBoxTimesInUTC.Checked, timeZoneInfo,
+            sun.GetSunTimes(Date0.Year, Date0.Month, Date0.Day, lat, lon, checkBoxTimesInUTC.Checked, timeZoneInfo,
                 out astroRise0, out nauticalRise0, out civilRise0, out rise0, out transit0, out set0, out civilSet0, out nauticalSet0, out astroSet0);
-            Sun.GetSunTimes(Date1.Year, Date1.Month, Date1.Day, lat, lon, checkBoxTimesInUTC.Checked, timeZoneInfo,
+            sun.GetSunTimes(Date1.Year, Date1.Month, Date1.Day, lat, lon, checkBoxTimesInUTC.Checked, timeZoneInfo,
                 out astroRise1, out nauticalRise1, out civilRise1, out rise1, out transit1, out set1, out civilSet1, out nauticalSet1, out astroSet1);
             // Morning events fall after midnight, so the calls below add 24 h to them to fit the
             // noon-to-noon axis. A civil rise at 5.5 h on Date1 is drawn at 29.5, below the 00:00
             // line.
-            Sun.GetSunTimes(Date2.Year, Date2.Month, Date2.Day, lat, lon, checkBoxTimesInUTC.Checked, timeZoneInfo,
+            sun.GetSunTimes(Date2.Year, Date2.Month, Date2.Day, lat, lon, checkBoxTimesInUTC.Checked, timeZoneInfo,
                 out astroRise2, out nauticalRise2, out civilRise2, out rise2, out transit2, out set2, out civilSet2, out nauticalSet2, out astroSet2);
 
             // add day segment to corresponding path
@@ -586,7 +586,7 @@ namespace SunGraph
             PaintGraph();
         }
 
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboBoxTimeZone_SelectedIndexChanged(object sender, EventArgs e)
         {
             PaintGraph();
         }
