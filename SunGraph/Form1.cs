@@ -48,8 +48,8 @@ namespace SunGraph
 
         void loadSettings()
         {
-            numericUpDownLat.Value = (decimal)Properties.Settings.Default.Latitude;
-            numericUpDownLon.Value = (decimal)Properties.Settings.Default.Longitude;
+            numericUpDownLat.Value = Properties.Settings.Default.Latitude;
+            numericUpDownLon.Value = Properties.Settings.Default.Longitude;
             checkBoxStartJuly.Checked = Properties.Settings.Default.StartWithJuly;
             checkBoxTimesInUTC.Checked = Properties.Settings.Default.TimesInUTC;
             if (-1 != Properties.Settings.Default.TimeZone && Properties.Settings.Default.TimeZone < comboBoxTimeZone.Items.Count)
@@ -136,10 +136,6 @@ namespace SunGraph
             int top = 0;
             int bottom = pictureBox1.Height;
             int left = 0;
-            
-            int width_ = pictureBox1.Width;
-            
-            int height_ = pictureBox1.Height;
 
             // create a graphics object to paint on
             pictureBox1.Image = new Bitmap(pictureBox1.Width, pictureBox1.Height);
@@ -150,7 +146,6 @@ namespace SunGraph
             {
                 double lat = Convert.ToDouble(numericUpDownLat.Value);
                 double lon = Convert.ToDouble(numericUpDownLon.Value);
-                    Sun ts = new Sun();
 
                 using (SolidBrush brNight = new SolidBrush(Properties.Settings.Default.NightColor))
                 using (SolidBrush brDay = new SolidBrush(Properties.Settings.Default.DayColor))
@@ -159,167 +154,158 @@ namespace SunGraph
                 using (SolidBrush brAstronomical = new SolidBrush(Properties.Settings.Default.AstronomicalColor))
                 using(Graphics g = Graphics.FromImage(pictureBox1.Image)) 
                 {
+                    // draw a frame around the visible chart
+                    // fill with the night color
+                    g.FillRectangle(brNight, new Rectangle(left, top, right - left, bottom - top));
+
+                    // Enable relatively smooth lines
+                    g.SmoothingMode = SmoothingMode.HighQuality;
+
+                    // create paths to draw bright parts of the days
+
+                    using (GraphicsPath dayPath = new GraphicsPath())
+                    using (GraphicsPath civilPath = new GraphicsPath())
+                    using (GraphicsPath nauticalPath = new GraphicsPath())
+                    using (GraphicsPath astronomicalPath = new GraphicsPath())
+                    using (GraphicsPath coTransitPath = new GraphicsPath())
                     {
+                        // loop thru the graphs all X-pixels incrementing the time-marker
+                        for (
+                            int dayIndex = 0;
+                            dayIndex < 365; // one year
+                            dayIndex++)
                         {
-                            {	
-                                // draw a frame around the visible chart
-                                // fill with the night color
-                                g.FillRectangle(brNight, new Rectangle(0, top, width_, height_));
 
-                                // Enable relatively smooth lines
-                                g.SmoothingMode = SmoothingMode.HighQuality;
+                            // Every band path receives this day's quads. The paths are
+                            // filled only after all 365 days have been collected.
+                            addEventsToPaths(
+                                dayPath,
+                                civilPath,
+                                nauticalPath,
+                                astronomicalPath,
+                                coTransitPath,
+                                dayIndex, lat, lon, left, right, top, bottom);
+                        }
+                        // fill bright segments
+                        using (Pen penDay = new Pen(Properties.Settings.Default.DayColor, 1.5f))
+                        using (Pen penNight = new Pen(Properties.Settings.Default.NightColor, 1.5f))
+                        {
+                            // astronomical
+                            g.FillPath(brDay, dayPath);
+                            // Each band's outline is drawn before its fill. The fill
+                            // then covers the inner half of the 1.5 px stroke, and
+                            // only a thin rim of the pen colour stays outside it.
+                            // Bands later in this list paint over earlier ones where
+                            // they touch.
+                            g.DrawPath(penNight, civilPath);
+                            g.FillPath(brCivil, civilPath);
+                            g.DrawPath(penDay, nauticalPath);
+                            g.FillPath(brNautical, nauticalPath);
+                            g.DrawPath(penDay, astronomicalPath);
+                            g.FillPath(brAstronomical, astronomicalPath);
+                        }
+                        // Solar midnight graph (red)
+                        using (Pen penTransit = new Pen(Color.Red, 1.5f))
+                        {
+                            // The solar-midnight curve is drawn after the bands so it
+                            // stays on top of them.
+                            g.DrawPath(penTransit, coTransitPath);
+                         }
+                    }
+                    // --- Plot a grid ---
+                    // horizontal grid lightgray
+                    using (Pen penHorizontalGrid = new Pen(Color.LightGray))
+                    using (StringFormat sfHorizontal = new StringFormat())
+                    {
+                        sfHorizontal.LineAlignment = StringAlignment.Center;
+                        penHorizontalGrid.DashStyle = DashStyle.DashDot;
+                        for (int h = 12; h <= 36; h++)	// 12h earlier an 24 later than 12 o'clock marker
+                        {
+                            // h runs from 12 to 36, giving 25 lines from top to
+                            // bottom. h % 24 turns 24 and 36 into 00 and 12 for the
+                            // labels.
+                            float y = calculateY(top, bottom, h);
+                            g.DrawLine(penHorizontalGrid, left, y, right, y);
 
-                                // create paths to draw bright parts of the days
+                            drawLabel(g, (h % 24).ToString("00") + ":00", left, (int)y, sfHorizontal);
+                        }
+                    }
 
-                                using (GraphicsPath dayPath = new GraphicsPath())
-                                using (GraphicsPath civilPath = new GraphicsPath())
-                                using (GraphicsPath nauticalPath = new GraphicsPath())
-                                using (GraphicsPath astronomicalPath = new GraphicsPath())
-                                using (GraphicsPath coTransitPath = new GraphicsPath())
-                                {
-                                    // loop thru the graphs all X-pixels incrementing the time-marker
-                                    for (
-                                        int dayIndex = 0;
-                                        dayIndex < 365; // one year
-                                        dayIndex++)
-                                    {
+                    // horizontal key lines gray
+                    using (Pen penHorizontalKey = new Pen(Color.Gray))
+                    {
+                        // These mark 18:00, 00:00 and 06:00, at one quarter, one half
+                        // and three quarters of the height.
+                        float y0 = calculateY(top, bottom, 18);
+                        float y12 = calculateY(top, bottom, 24);
+                        float y24 = calculateY(top, bottom, 30);
+                        g.DrawLine(penHorizontalKey, left, y0, right, y0);
+                        g.DrawLine(penHorizontalKey, left, y12, right, y12);
+                        g.DrawLine(penHorizontalKey, left, y24, right, y24);
+                    }
 
-                                        // Every band path receives this day's quads. The paths are
-                                        // filled only after all 365 days have been collected.
-                                        addEventsToPaths(
-                                            dayPath,
-                                            civilPath,
-                                            nauticalPath,
-                                            astronomicalPath,
-                                            coTransitPath,
-                                            dayIndex, lat, lon, left, right, top, bottom);
-                                    }
-                                    // fill bright segments
-                                    using (Pen penDay = new Pen(Properties.Settings.Default.DayColor, 1.5f))
-                                    using (Pen penNight = new Pen(Properties.Settings.Default.NightColor, 1.5f))
-                                    {
-                                        // astronomical
-                                        g.FillPath(brDay, dayPath);
-                                        // Each band's outline is drawn before its fill. The fill
-                                        // then covers the inner half of the 1.5 px stroke, and
-                                        // only a thin rim of the pen colour stays outside it.
-                                        // Bands later in this list paint over earlier ones where
-                                        // they touch.
-                                        g.DrawPath(penNight, civilPath);
-                                        g.FillPath(brCivil, civilPath);
-                                        g.DrawPath(penDay, nauticalPath);
-                                        g.FillPath(brNautical, nauticalPath);
-                                        g.DrawPath(penDay, astronomicalPath);
-                                        g.FillPath(brAstronomical, astronomicalPath);
-                                    }
-                                    // Solar midnight graph (red)
-                                    using (Pen penTransit = new Pen(Color.Red, 1.5f))
-                                    {
-                                        // The solar-midnight curve is drawn after the bands so it
-                                        // stays on top of them.
-                                        g.DrawPath(penTransit, coTransitPath);
-                                     }
-                                }
-                                // --- Plot a grid ---
-                                // horizontal grid lightgray
-                                using (Pen penHorizontalGrid = new Pen(Color.LightGray))
-                                using (StringFormat sfHorizontal = new StringFormat())
-                                {
-                                    sfHorizontal.LineAlignment = StringAlignment.Center;
-                                    penHorizontalGrid.DashStyle = DashStyle.DashDot;
-                                    for (int h = 12; h <= 36; h++)	// 12h earlier an 24 later than 12 o'clock marker
-                                    {
-                                        // h runs from 12 to 36, giving 25 lines from top to
-                                        // bottom. h % 24 turns 24 and 36 into 00 and 12 for the
-                                        // labels.
-                                        float y = calculateY(top, bottom, h);
-                                        g.DrawLine(penHorizontalGrid, left, y, right, y);
+                    // vertical grid and labels
+                    using (Pen penVerticalGrid = new Pen(Color.Gray))
+                    using (StringFormat sfVertical = new StringFormat())
+                    {
+                        sfVertical.Alignment = StringAlignment.Center;
+                        sfVertical.LineAlignment = StringAlignment.Near;
+                        float y12 = calculateY(top, bottom, 12);
+                        float y36 = calculateY(top, bottom, 36);
 
-                                        drawLabel(g, (h % 24).ToString("00") + ":00", left, (int)y, sfHorizontal);
-                                    }
-                                }
+                        for (int i = 1; i <= 12; i++)
+                        {
+                            // Each month's first day gets a line, and the label sits
+                            // 15 days later, near mid-month. The year is printed on a
+                            // second line because a July start spans two years.
+                            DateTime d = date(0).AddMonths(i - 1);
+                            float x = calculateX(d, left, right);
+                            g.DrawLine(penVerticalGrid, x, y12, x, y36);
 
-                                // horizontal key lines gray
-                                using (Pen penHorizontalKey = new Pen(Color.Gray))
-                                {
-                                    // These mark 18:00, 00:00 and 06:00, at one quarter, one half
-                                    // and three quarters of the height.
-                                    float y0 = calculateY(top, bottom, 18);
-                                    float y12 = calculateY(top, bottom, 24);
-                                    float y24 = calculateY(top, bottom, 30);
-                                    g.DrawLine(penHorizontalKey, left, y0, right, y0);
-                                    g.DrawLine(penHorizontalKey, left, y12, right, y12);
-                                    g.DrawLine(penHorizontalKey, left, y24, right, y24);
-                                }
+                            x = calculateX(d.AddDays(15), left, right);
+                            drawLabel(g, d.ToString("MMMM\r\nyyyy"), (int)x, (int)y12, sfVertical);
+                        }
+                    }
 
-                                // fonts to use for labels
-                                Font currentFont = CurrentFont();
+                    // full moon markers
+                    if (checkBoxMoon.Checked)
+                    {
+                        using (Pen penMoonRim = new Pen(Properties.Settings.Default.MoonRimColor))
+                        using (Pen penMoonLine = new Pen(Properties.Settings.Default.MoonLineColor))
+                        using (SolidBrush brMoonFace = new SolidBrush(Properties.Settings.Default.MoonFaceColor))
+                        {
+                            // The search starts 14 days early and ends 5 days after
+                            // the year, so full moons near both edges are found. Those
+                            // outside the year get an x outside the bitmap.
+                            foreach (DateTime dt in Moon.GetNextUTCsWithMoonFase(date(-14), date(370), Moon.MoonFase.FullMoon))
+                            {
+                                float x = calculateX(dt, left, right);
+                                double ystart = checkBoxTimesInUTC.Checked ? dt.TimeOfDay.TotalHours :
+                                    Util.UTC2Local(dt.Year, dt.Month, dt.Day, dt.TimeOfDay.TotalHours, comboBoxTimeZone.SelectedItem as TimeZoneInfo);
+                                // A marker is drawn at the hour in UTC or the chosen
+                                // zone, as the bands are, and again 24 h later, because
+                                // the axis only covers 12 to 36. A full moon at 03:30
+                                // sits at 3.5, above the top; its copy at 27.5 is the
+                                // one that shows.
+                                double yend = ystart + 24.0;
 
-                                // vertical grid and labels
-                                using (Pen penVerticalGrid = new Pen(Color.Gray))
-                                using (StringFormat sfVertical = new StringFormat())
-                                {
-                                    sfVertical.Alignment = StringAlignment.Center;
-                                    sfVertical.LineAlignment = StringAlignment.Near;
-                                    float y12 = calculateY(top, bottom, 12);
-                                    float y36 = calculateY(top, bottom, 36);
+                                float y1 = calculateY(top, bottom, ystart);
+                                float y2 = calculateY(top, bottom, yend);
+                                // The line marks the start of the full moon's day
+                                // column, since calculateX ignores the time of day.
+                                g.DrawLine(penMoonLine, x, top, x, bottom);
 
-                                    for (int i = 1; i <= 12; i++)
-                                    {
-                                        // Each month's first day gets a line, and the label sits
-                                        // 15 days later, near mid-month. The year is printed on a
-                                        // second line because a July start spans two years.
-                                        DateTime d = date(0).AddMonths(i - 1);
-                                        float x = calculateX(d, left, right);
-                                        g.DrawLine(penVerticalGrid, x, y12, x, y36);
+                                float dRadius = Properties.Settings.Default.MoonRadius;
+                                float dRadius2 = dRadius / 2f;
+                                // Each circle is centred on (x, y), and MoonRadius is
+                                // used as its diameter.
+                                RectangleF circleArea = new RectangleF(x - dRadius2, y1 - dRadius2, dRadius, dRadius);
+                                RectangleF circleArea2 = new RectangleF(x - dRadius2, y2 - dRadius2, dRadius, dRadius);
 
-                                        x = calculateX(d.AddDays(15), left, right);
-                                        drawLabel(g, d.ToString("MMMM\r\nyyyy"), (int)x, (int)y12, sfVertical);
-                                    }
-                                }
-
-                                // full moon markers
-                                if (checkBoxMoon.Checked)
-                                {
-                                    using (Pen penMoonRim = new Pen(Properties.Settings.Default.MoonRimColor))
-                                    using (Pen penMoonLine = new Pen(Properties.Settings.Default.MoonLineColor))
-                                    using (SolidBrush brMoonFace = new SolidBrush(Properties.Settings.Default.MoonFaceColor))
-                                    {
-                                        // The search starts 14 days early and ends 5 days after
-                                        // the year, so full moons near both edges are found. Those
-                                        // outside the year get an x outside the bitmap.
-                                        foreach (DateTime dt in Moon.GetNextUTCsWithMoonFase(date(-14), date(370), Moon.MoonFase.FullMoon))
-                                        {
-                                            float x = calculateX(dt, left, right);
-                                            double ystart = checkBoxTimesInUTC.Checked ? dt.TimeOfDay.TotalHours :
-                                                Util.UTC2Local(dt.Year, dt.Month, dt.Day, dt.TimeOfDay.TotalHours, comboBoxTimeZone.SelectedItem as TimeZoneInfo);
-                                            // A marker is drawn at the hour in UTC or the chosen
-                                            // zone, as the bands are, and again 24 h later, because
-                                            // the axis only covers 12 to 36. A full moon at 03:30
-                                            // sits at 3.5, above the top; its copy at 27.5 is the
-                                            // one that shows.
-                                            double yend = ystart + 24.0;
-
-                                            float y1 = calculateY(top, bottom, ystart);
-                                            float y2 = calculateY(top, bottom, yend);
-                                            // The line marks the start of the full moon's day
-                                            // column, since calculateX ignores the time of day.
-                                            g.DrawLine(penMoonLine, x, top, x, bottom);
-
-                                            float dRadius = Properties.Settings.Default.MoonRadius;
-                                            float dRadius2 = dRadius / 2f;
-                                            // Each circle is centred on (x, y), and MoonRadius is
-                                            // used as its diameter.
-                                            RectangleF circleArea = new RectangleF(x - dRadius2, y1 - dRadius2, dRadius, dRadius);
-                                            RectangleF circleArea2 = new RectangleF(x - dRadius2, y2 - dRadius2, dRadius, dRadius);
-
-                                            g.FillEllipse(brMoonFace, circleArea);
-                                            g.DrawEllipse(penMoonRim, circleArea);
-                                            g.FillEllipse(brMoonFace, circleArea2);
-                                            g.DrawEllipse(penMoonRim, circleArea2);
-                                        }
-                                    }
-                                }
+                                g.FillEllipse(brMoonFace, circleArea);
+                                g.DrawEllipse(penMoonRim, circleArea);
+                                g.FillEllipse(brMoonFace, circleArea2);
+                                g.DrawEllipse(penMoonRim, circleArea2);
                             }
                         }
                     }
@@ -356,7 +342,7 @@ namespace SunGraph
                 // measure the text on the graph
                 SizeF sMeasure = g.MeasureString(label, currentFont, 1024, sf);
                 // frame it!
-                RectangleF r = new RectangleF((float)x, (float)y, sMeasure.Width, sMeasure.Height);
+                RectangleF r = new RectangleF(x, y, sMeasure.Width, sMeasure.Height);
                 // define a X-Y offset in the frame corners so the X-Y coordinate hit the desired spot.
                 float xOffset = 0;
                 float yOffset = 0;
@@ -382,7 +368,7 @@ namespace SunGraph
                 g.FillRectangle(brLabel, r);
 
                 // write the labels
-                g.DrawString(label, currentFont, brText, (float)x, (float)y, sf);
+                g.DrawString(label, currentFont, brText, x, y, sf);
             }
         }
 
@@ -393,7 +379,6 @@ namespace SunGraph
             {
                 comboBoxYear.Items.Add(i);
             }
-            var year = Properties.Settings.Default.Year;
             // A stored value of -1 means no year has been chosen yet, and the current year is used
             // instead.
             if(Properties.Settings.Default.Year == -1)
@@ -417,8 +402,7 @@ namespace SunGraph
             {
                 year++;
             }
-            DateTime d = new DateTime(year, month, 1).AddDays(dayIndex);
-            return d;
+            return new DateTime(year, month, 1).AddDays(dayIndex);
         }
         void addEventsToPaths(
             GraphicsPath dayPath,
@@ -515,8 +499,7 @@ namespace SunGraph
             float y1 = calculateY(top, bottom, rise2);
             float y2 = calculateY(top, bottom, set2);
             float y3 = calculateY(top, bottom, rise3);
-            float ym = (top + bottom) >> 1;
-            ym = calculateY(top, bottom, transit + 12);
+            float ym = calculateY(top, bottom, transit + 12);
 
             // dayly polar extremes: When the sun stays above or below the horizon.
             if (float.IsNaN(y0)) y0 = ym;
