@@ -111,10 +111,10 @@ namespace Astro
         public DateTime GetDateTime()
         {
             // Inverse of calc: the OLE epoch 1899-12-30 is Julian date 2415018.5.
-            DateTime year1 = new DateTime(1899, 12, 30);
+            DateTime oleEpoch = new DateTime(1899, 12, 30);
             // The result has DateTimeKind.Unspecified; AddDays throws if jd lies outside the
             // DateTime range.
-            return year1.AddDays(jd - 2415018.5d);
+            return oleEpoch.AddDays(jd - 2415018.5d);
         }
         /// <summary>
         /// Julian date
@@ -135,7 +135,6 @@ namespace Astro
                 }
                 return _T;
             }
-            private set { }
         }
 
         /// <summary>
@@ -156,7 +155,6 @@ namespace Astro
                 }
                 return _Theta;
             }
-            private set { }
         }
         #endregion
     }

@@ -148,7 +148,7 @@ namespace Astro
                 set = 0;
                 return;
             }
-            double cosH0 = Math.Acos(u1 / v1);
+            double cosH0 = Math.Acos(cosValue);
             // Hour angle to hours: pi radians = 12 h. Results can leave [0, 24) when transit is
             // near midnight.
             rise = transit - ((cosH0 / Math.PI) / 2.0) * 24.0;
